@@ -1,5 +1,4 @@
 using System;
-using System.Web.UI;
 using System.Linq.Expressions;
 using DiemChapNhanThe.Entities;
 using DiemChapNhanThe.Data;

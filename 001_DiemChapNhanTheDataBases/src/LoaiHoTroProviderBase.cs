@@ -406,6 +406,17 @@ namespace DiemChapNhanThe.Data.Bases
 		#endregion
 	} // end class
 	
+	#region LoaiHoTroProviderBase
+	
+	///<summary>
+	/// This class is the base class for any LoaiHoTro provider implementation.
+	///</summary>
+	public abstract class LoaiHoTroProviderBase : LoaiHoTroProviderBaseCore
+	{
+	}
+	
+	#endregion LoaiHoTroProviderBase
+	
 	#region LoaiHoTroFilterBuilder
 	
 	/// <summary>

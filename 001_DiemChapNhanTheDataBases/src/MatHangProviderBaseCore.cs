@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Collections;
 using System.Collections.Generic;
-using System.Web.Configuration;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using DiemChapNhanThe.Entities;

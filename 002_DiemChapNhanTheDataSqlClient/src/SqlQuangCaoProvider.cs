@@ -2,7 +2,6 @@ using System;
 
 #region DiemChapNhanThe Using Directives
 
-using DiemChapNhanThe.Data.SqlClient.Bases;
 using DiemChapNhanThe.Entities;
 using DiemChapNhanThe.Data;
 

@@ -1,0 +1,9 @@
+namespace DiemChapNhanThe.Data.Bases
+{
+	/// <summary>
+	/// Marks a child entity property.
+	/// </summary>
+	public interface IChildEntityProperty
+	{
+	}
+}

@@ -1,0 +1,13 @@
+namespace DiemChapNhanThe.Data.SqlClient
+{
+	/// <summary>
+	/// Names shared by the SqlClient providers and their SQL text.
+	/// </summary>
+	public static class SqlUtil
+	{
+		/// <summary>
+		/// The token in inline SQL text that names a paging table; each call gives it a suffix of its own.
+		/// </summary>
+		public const string PAGE_INDEX = "PageIndexTable";
+	}
+}
