@@ -99,17 +99,15 @@ namespace DiemChapNhanThe.Tests
 		}
 
 		/// <summary>
-		/// A new MatHang whose four parents are new, unsaved Source objects.
+		/// A new MatHang whose parents are Source objects: a saved LoaiMatHang, the rest new.
 		/// </summary>
 		internal static MatHang NewMatHang()
 		{
 			MatHang entity = new MatHang();
 			entity.IdDiaPhuongSource = NewDiaPhuong();
 			entity.IdLoaiCongTySource = NewLoaiCongTy();
-			entity.IdLoaiMatHangSource = NewLoaiMatHang();
-			entity.IdSubMatHangSource = new SubMatHang();
-			entity.IdSubMatHangSource.IdLoaiMatHangSource = entity.IdLoaiMatHangSource;
-			entity.IdSubMatHangSource.TenSubMatHang = Name();
+			entity.IdLoaiMatHangSource = LoaiMatHang();
+			entity.IdSubMatHangSource = NewSubMatHang(entity.IdLoaiMatHangSource.Id);
 			entity.TieuDe = Name();
 			entity.NgayBatDau = Day;
 			entity.NgayKetThuc = Day.AddDays(30);
