@@ -1,6 +1,9 @@
 // Stand-in for Enterprise Library Data's Database class: SQL Server cannot run here, so the
 // commands run on MariaDB through MySqlConnector. Only the members the project calls.
+// An output parameter of a text command is read back, after the batch, from the session
+// variable of its name, as the batch sets it.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
@@ -127,8 +130,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 			using (SqlConnection connection = new SqlConnection(connectionString))
 			{
 				connection.Open();
-				Attach(command, connection, null);
-				return command.ExecuteNonQuery();
+				return ExecuteNonQuery(command, connection, null);
 			}
 		}
 
@@ -137,8 +139,33 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 		/// </summary>
 		public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
 		{
-			Attach(command, (SqlConnection)transaction.Connection, (SqlTransaction)transaction);
-			return command.ExecuteNonQuery();
+			return ExecuteNonQuery(command, (SqlConnection)transaction.Connection, (SqlTransaction)transaction);
+		}
+
+		private static int ExecuteNonQuery(DbCommand command, SqlConnection connection, SqlTransaction transaction)
+		{
+			Attach(command, connection, transaction);
+			List<DbParameter> outputs = new List<DbParameter>();
+			if (command.CommandType == CommandType.Text)
+			{
+				foreach (DbParameter parameter in command.Parameters)
+				{
+					if (parameter.Direction == ParameterDirection.Output)
+						outputs.Add(parameter);
+				}
+			}
+			foreach (DbParameter parameter in outputs)
+				command.Parameters.Remove(parameter);
+
+			int result = command.ExecuteNonQuery();
+
+			foreach (DbParameter parameter in outputs)
+			{
+				using (MySqlCommand select = new MySqlCommand("SELECT " + parameter.ParameterName, connection.Inner, transaction == null ? null : transaction.Inner))
+					parameter.Value = select.ExecuteScalar();
+				command.Parameters.Add(parameter);
+			}
+			return result;
 		}
 
 		private static void Attach(DbCommand command, SqlConnection connection, SqlTransaction transaction)

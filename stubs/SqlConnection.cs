@@ -1,5 +1,6 @@
 // Stand-in for System.Data.SqlClient.SqlConnection: a thin DbConnection around MySqlConnector's
-// connection, so that SQL Server code runs on MariaDB.
+// connection, so that SQL Server code runs on MariaDB. As in a SQL Server batch, a text command
+// may use session variables (@name) that are not parameters.
 using System.Data;
 using System.Data.Common;
 using MySqlConnector;
@@ -18,7 +19,9 @@ namespace System.Data.SqlClient
 		/// </summary>
 		public SqlConnection(string connectionString)
 		{
-			inner = new MySqlConnection(connectionString);
+			MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(connectionString);
+			builder.AllowUserVariables = true;
+			inner = new MySqlConnection(builder.ConnectionString);
 		}
 
 		internal MySqlConnection Inner

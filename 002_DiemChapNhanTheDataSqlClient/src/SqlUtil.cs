@@ -6,8 +6,9 @@ namespace DiemChapNhanThe.Data.SqlClient
 	public static class SqlUtil
 	{
 		/// <summary>
-		/// The token in inline SQL text that names a paging table; each call gives it a suffix of its own.
+		/// The token in inline SQL text that names the paging statement and its session variables;
+		/// each call gives it a suffix of its own.
 		/// </summary>
-		public const string PAGE_INDEX = "PageIndexTable";
+		public const string PAGE_INDEX = "PagedQuery";
 	}
 }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.IO;
+using System.Xml.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using DiemChapNhanThe.Data.Bases;
 
@@ -11,15 +14,30 @@ namespace DiemChapNhanThe.Data.SqlClient
 	/// </summary>
 	public static class StoredProcedureProvider
 	{
+		private static readonly Dictionary<string, string> inlineSql = LoadInlineSql();
+
 		/// <summary>
 		/// Gets the command for a command name such as "dbo.HoTro_Insert".
 		/// </summary>
 		/// <param name="database">The database the command runs on.</param>
 		/// <param name="commandName">The name of the stored procedure.</param>
-		/// <param name="useStoredProcedure">Whether the command calls the stored procedure.</param>
+		/// <param name="useStoredProcedure">Whether the command calls the stored procedure; otherwise it runs the inline SQL of that name.</param>
 		public static DbCommand GetCommandWrapper(Database database, string commandName, bool useStoredProcedure)
 		{
-			return database.GetStoredProcCommand(commandName);
+			if (useStoredProcedure)
+				return database.GetStoredProcCommand(commandName);
+			return database.GetSqlStringCommand(inlineSql[commandName]);
+		}
+
+		private static Dictionary<string, string> LoadInlineSql()
+		{
+			Dictionary<string, string> commands = new Dictionary<string, string>();
+			using (Stream stream = typeof(StoredProcedureProvider).Assembly.GetManifestResourceStream("DiemChapNhanThe.Data.SqlClient.InlineSql.xml"))
+			{
+				foreach (XElement command in XDocument.Load(stream).Root.Elements("command"))
+					commands.Add((string)command.Attribute("name"), command.Value);
+			}
+			return commands;
 		}
 
 		/// <summary>
