@@ -223,9 +223,11 @@ namespace DiemChapNhanThe.Data.Bases
 
 				if (deep && entity.IdLoaiHoTroSource != null)
 				{
+					// This row may itself be a parent being loaded, so the setting is put back as it was.
+					bool skipChildren = innerList.SkipChildren;
 					innerList.SkipChildren = true; // don't go any deeper
 					DataRepository.LoaiHoTroProvider.DeepLoad(transactionManager, entity.IdLoaiHoTroSource, deep, deepLoadType, childTypes, innerList);
-					innerList.SkipChildren = false;
+					innerList.SkipChildren = skipChildren;
 				}
 			}
 			#endregion LoaiHoTro

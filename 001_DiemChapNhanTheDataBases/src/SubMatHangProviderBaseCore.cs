@@ -220,9 +220,11 @@ namespace DiemChapNhanThe.Data.Bases
 
 				if (deep && entity.IdLoaiMatHangSource != null)
 				{
+					// This row may itself be a parent being loaded, so the setting is put back as it was.
+					bool skipChildren = innerList.SkipChildren;
 					innerList.SkipChildren = true; // don't go any deeper
 					DataRepository.LoaiMatHangProvider.DeepLoad(transactionManager, entity.IdLoaiMatHangSource, deep, deepLoadType, childTypes, innerList);
-					innerList.SkipChildren = false;
+					innerList.SkipChildren = skipChildren;
 				}
 			}
 			#endregion LoaiMatHang

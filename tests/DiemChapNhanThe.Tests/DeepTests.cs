@@ -15,14 +15,17 @@ namespace DiemChapNhanThe.Tests
 		}
 
 		[Fact]
-		public void MatHangLoadsItsFourParents()
+		public void MatHangLoadsItsFourParentsButNotTheirChildren()
 		{
 			MatHang entity = ReadMatHang();
-			DataRepository.MatHangProvider.DeepLoad(null, entity, false, DeepLoadType.ExcludeChildren);
+			DataRepository.MatHangProvider.DeepLoad(null, entity, true, DeepLoadType.ExcludeChildren);
 			Assert.Equal(entity.IdDiaPhuong, entity.IdDiaPhuongSource.Id);
 			Assert.Equal(entity.IdLoaiCongTy, entity.IdLoaiCongTySource.Id);
 			Assert.Equal(entity.IdLoaiMatHang, entity.IdLoaiMatHangSource.Id);
 			Assert.Equal(entity.IdSubMatHang, entity.IdSubMatHangSource.Id);
+			Assert.Same(entity.IdLoaiMatHangSource, entity.IdSubMatHangSource.IdLoaiMatHangSource);
+			Assert.Empty(entity.IdSubMatHangSource.MatHangCollection);
+			Assert.Empty(entity.IdLoaiMatHangSource.MatHangCollection);
 		}
 
 		[Fact]
