@@ -1,7 +1,7 @@
 // Stand-in for System.Data.SqlClient.SqlBulkCopy: writes the rows of a DataTable into a MariaDB
 // table with parameterized INSERTs, on the given connection and transaction or on a connection
-// of its own. As with SQL Server without KeepIdentity, an identity value of 0 lets the server
-// assign the key.
+// of its own, which stays open until Close or Dispose. As with SQL Server without KeepIdentity,
+// an identity value of 0 lets the server assign the key.
 using System.Collections.Generic;
 using MySqlConnector;
 
@@ -10,11 +10,11 @@ namespace System.Data.SqlClient
 	/// <summary>
 	/// Copies the rows of a DataTable into a table.
 	/// </summary>
-	public sealed class SqlBulkCopy
+	public sealed class SqlBulkCopy : IDisposable
 	{
 		private readonly SqlConnection connection;
 		private readonly SqlTransaction transaction;
-		private readonly string connectionString;
+		private SqlConnection ownConnection;
 		private readonly SqlBulkCopyColumnMappingCollection columnMappings = new SqlBulkCopyColumnMappingCollection();
 
 		/// <summary>
@@ -31,7 +31,7 @@ namespace System.Data.SqlClient
 		/// </summary>
 		public SqlBulkCopy(string connectionString, SqlBulkCopyOptions copyOptions)
 		{
-			this.connectionString = connectionString;
+			ownConnection = new SqlConnection(connectionString);
 		}
 
 		/// <summary>
@@ -62,15 +62,31 @@ namespace System.Data.SqlClient
 				Write(table, connection.Inner, transaction == null ? null : transaction.Inner);
 				return;
 			}
-			using (MySqlConnection ownConnection = new MySqlConnection(connectionString))
-			{
+			if (ownConnection.State != ConnectionState.Open)
 				ownConnection.Open();
-				using (MySqlTransaction ownTransaction = ownConnection.BeginTransaction())
-				{
-					Write(table, ownConnection, ownTransaction);
-					ownTransaction.Commit();
-				}
+			using (MySqlTransaction ownTransaction = ownConnection.Inner.BeginTransaction())
+			{
+				Write(table, ownConnection.Inner, ownTransaction);
+				ownTransaction.Commit();
 			}
+		}
+
+		/// <summary>
+		/// Closes the connection the bulk copy opened for itself.
+		/// </summary>
+		public void Close()
+		{
+			Dispose();
+		}
+
+		/// <summary>
+		/// Releases the connection the bulk copy opened for itself.
+		/// </summary>
+		public void Dispose()
+		{
+			if (ownConnection != null)
+				ownConnection.Dispose();
+			ownConnection = null;
 		}
 
 		private void Write(DataTable table, MySqlConnection mySqlConnection, MySqlTransaction mySqlTransaction)

@@ -660,7 +660,14 @@ namespace DiemChapNhanThe.Data.SqlClient
 				row["TrangThai"] = entity.TrangThai;
 				dataTable.Rows.Add(row);
 			}
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Changes are accepted only after WriteToServer returns, so a failed copy leaves the
 			// entities still marked as Added.

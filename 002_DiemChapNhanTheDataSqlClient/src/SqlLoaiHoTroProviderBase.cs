@@ -546,7 +546,14 @@ namespace DiemChapNhanThe.Data.SqlClient
 				table.Rows.Add(row);
 			}
 
-			SBC.WriteToServer(table);
+			try
+			{
+				SBC.WriteToServer(table);
+			}
+			finally
+			{
+				SBC.Close();
+			}
 			// States are reset only after WriteToServer returns, so a failed copy leaves every
 			// entity still marked Added for retry.
 			foreach(LoaiHoTro entity in entities)

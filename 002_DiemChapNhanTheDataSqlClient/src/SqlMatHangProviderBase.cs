@@ -972,7 +972,14 @@ namespace DiemChapNhanThe.Data.SqlClient
 			}
 
 			// All rows go in one WriteToServer call; if it throws, no entity state below is reset.
-			bulkCopy.WriteToServer(_table);
+			try
+			{
+				bulkCopy.WriteToServer(_table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// Reset state to unchanged.
 			foreach ( MatHang entity in entities )
 			{

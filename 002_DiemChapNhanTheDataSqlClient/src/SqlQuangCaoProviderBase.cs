@@ -804,7 +804,14 @@ namespace DiemChapNhanThe.Data.SqlClient
 		    
             // The whole table goes in one call; a failure leaves the entities' states untouched
             // because AcceptChanges runs only afterwards.
-            bulkCopy.WriteToServer(dataTable);
+            try
+            {
+                bulkCopy.WriteToServer(dataTable);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
 
             foreach (QuangCao entity in entities)
             {

@@ -705,7 +705,14 @@ namespace DiemChapNhanThe.Data.SqlClient
 
 			// Entities are marked unchanged only after the write succeeds. If it throws, they stay
 			// Added and can be retried.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach (var entity in entities)
 			{
 	            if (entity.EntityState != EntityState.Added) continue;				entity.AcceptChanges();

@@ -1,5 +1,6 @@
 using DiemChapNhanThe.Data;
 using DiemChapNhanThe.Data.Bases;
+using DiemChapNhanThe.Data.SqlClient;
 using DiemChapNhanThe.Entities;
 using Xunit;
 
@@ -97,6 +98,15 @@ namespace DiemChapNhanThe.Tests
 			int count;
 			foreach (LoaiHoTro row in rows)
 				Assert.Single(DataRepository.LoaiHoTroProvider.Find(null, "TenLoaiHoTro = '" + row.TenLoaiHoTro + "'", 0, int.MaxValue, out count));
+		}
+
+		[Fact]
+		public void BulkInsertGivesItsConnectionBack()
+		{
+			SqlLoaiHoTroProvider provider = new SqlLoaiHoTroProvider(TestData.OnePooledConnection(), true, "System.Data.SqlClient");
+			LoaiHoTro taken = TestData.NewLoaiHoTro();
+			taken.Id = TestData.LoaiHoTro().Id;
+			TestData.BulkInsertsInTurn(rows => provider.BulkInsert(null, rows), taken, TestData.NewLoaiHoTro);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using DiemChapNhanThe.Data;
 using DiemChapNhanThe.Data.Bases;
+using DiemChapNhanThe.Data.SqlClient;
 using DiemChapNhanThe.Entities;
 using Xunit;
 
@@ -131,6 +132,15 @@ namespace DiemChapNhanThe.Tests
 			TList<MatHang> read = DataRepository.MatHangProvider.GetByIdDiaPhuong(template.IdDiaPhuong);
 			Assert.Equal(new[] { template.TieuDe, rows[0].TieuDe, rows[1].TieuDe }, read.Select(m => m.TieuDe));
 			Assert.Null(read[2].PhanTram);
+		}
+
+		[Fact]
+		public void BulkInsertGivesItsConnectionBack()
+		{
+			SqlMatHangProvider provider = new SqlMatHangProvider(TestData.OnePooledConnection(), true, "System.Data.SqlClient");
+			MatHang taken = NewMatHang();
+			taken.Id = template.Id;
+			TestData.BulkInsertsInTurn(rows => provider.BulkInsert(null, rows), taken, NewMatHang);
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DiemChapNhanThe.Data;
 using DiemChapNhanThe.Data.Bases;
+using DiemChapNhanThe.Data.SqlClient;
 using DiemChapNhanThe.Entities;
 using Xunit;
 
@@ -105,6 +106,15 @@ namespace DiemChapNhanThe.Tests
 			rows.Add(TestData.NewQuangCao(idLoaiQuangCao));
 			DataRepository.QuangCaoProvider.BulkInsert(null, rows);
 			Assert.Equal(new[] { rows[0].TenQuangCao, rows[1].TenQuangCao }, DataRepository.QuangCaoProvider.GetByIdLoaiQuangCao(idLoaiQuangCao).Select(q => q.TenQuangCao));
+		}
+
+		[Fact]
+		public void BulkInsertGivesItsConnectionBack()
+		{
+			SqlQuangCaoProvider provider = new SqlQuangCaoProvider(TestData.OnePooledConnection(), true, "System.Data.SqlClient");
+			QuangCao taken = TestData.NewQuangCao(idLoaiQuangCao);
+			taken.Id = Inserted().Id;
+			TestData.BulkInsertsInTurn(rows => provider.BulkInsert(null, rows), taken, () => TestData.NewQuangCao(idLoaiQuangCao));
 		}
 	}
 }

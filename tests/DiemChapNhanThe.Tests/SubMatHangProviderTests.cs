@@ -1,6 +1,7 @@
 using System.Linq;
 using DiemChapNhanThe.Data;
 using DiemChapNhanThe.Data.Bases;
+using DiemChapNhanThe.Data.SqlClient;
 using DiemChapNhanThe.Entities;
 using Xunit;
 
@@ -99,6 +100,15 @@ namespace DiemChapNhanThe.Tests
 			rows.Add(TestData.NewSubMatHang(parent.Id));
 			DataRepository.SubMatHangProvider.BulkInsert(null, rows);
 			Assert.Equal(new[] { rows[0].TenSubMatHang, rows[1].TenSubMatHang }, DataRepository.SubMatHangProvider.GetByIdLoaiMatHang(parent.Id).Select(s => s.TenSubMatHang));
+		}
+
+		[Fact]
+		public void BulkInsertGivesItsConnectionBack()
+		{
+			SqlSubMatHangProvider provider = new SqlSubMatHangProvider(TestData.OnePooledConnection(), true, "System.Data.SqlClient");
+			SubMatHang taken = TestData.NewSubMatHang(parent.Id);
+			taken.Id = Inserted().Id;
+			TestData.BulkInsertsInTurn(rows => provider.BulkInsert(null, rows), taken, () => TestData.NewSubMatHang(parent.Id));
 		}
 	}
 }

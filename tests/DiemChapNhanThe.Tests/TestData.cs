@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using System.Data.Common;
 using DiemChapNhanThe.Data;
 using DiemChapNhanThe.Entities;
 using Xunit;
@@ -18,6 +20,26 @@ namespace DiemChapNhanThe.Tests
 		internal static string Name()
 		{
 			return "t" + Guid.NewGuid().ToString("N").Substring(0, 12);
+		}
+
+		/// <summary>
+		/// The tests' connection string with a pool of one connection: a call that keeps its
+		/// connection makes the next call time out.
+		/// </summary>
+		internal static string OnePooledConnection()
+		{
+			return ConfigurationManager.ConnectionStrings["DiemChapNhanThe.ConnectionString"].ConnectionString + ";Maximum Pool Size=1;Connection Timeout=2";
+		}
+
+		/// <summary>
+		/// A BulkInsert that the server refuses (a key already taken), then two that succeed:
+		/// each must give its connection back for the next.
+		/// </summary>
+		internal static void BulkInsertsInTurn<T>(Action<TList<T>> bulkInsert, T taken, Func<T> fresh) where T : IEntity
+		{
+			Assert.ThrowsAny<DbException>(() => bulkInsert(new TList<T> { taken }));
+			bulkInsert(new TList<T> { fresh() });
+			bulkInsert(new TList<T> { fresh() });
 		}
 
 		internal static LoaiHoTro NewLoaiHoTro()
