@@ -28,7 +28,7 @@ namespace DiemChapNhanThe.Data.Bases
 			get {
 				// The type argument has no enum constraint; for a non-enum type the "as" cast
 				// yields null instead of throwing.
-				return ((ChildEntityTypesEnum)Name as System.Enum);
+				return (Name as System.Enum);
 			}
 		}
 		

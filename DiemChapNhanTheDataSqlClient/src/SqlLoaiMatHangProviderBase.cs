@@ -110,7 +110,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 			}
 			else
 			{
-				returnValue = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				returnValue = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			// Removes the cached instance so later lookups by this key do not return the deleted
 			// entity.
@@ -213,7 +213,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Paging happens client-side here: Fill skips to start and keeps at most
@@ -277,7 +277,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				// The dynamic command is expected to page on the server, so every returned row is
 				// kept.
@@ -328,7 +328,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				LoaiMatHangProviderBaseCore.Fill(reader, tmpCol, start, pageLength);
@@ -390,7 +390,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				LoaiMatHangProviderBaseCore.Fill(reader, tmpCol, 0, int.MaxValue);
@@ -445,7 +445,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader((SqlDatabase)database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Even a primary-key lookup goes through Fill with start and pageLength, so a
@@ -590,7 +590,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 				object paramValue = database.GetParameterValue(commandWrapper, "@Id");
 				// The cast throws if the procedure leaves @Id as DBNull, which happens before
@@ -626,7 +626,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery((SqlDatabase)database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 	
 			if(DataRepository.Provider.EnableEntityTracking)

@@ -343,12 +343,12 @@ namespace DiemChapNhanThe.Data.SqlClient
 		public override TList<MatHang> Find(TransactionManager transactionManager, IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 			SqlFilterParameterCollection myFilter = null;
-			// A null collection means no filter; otherwise the caller's collection must hold
-			// SqlFilterParameter items, or the cast throws.
+			// A null collection means no filter; otherwise the caller's collection gives the
+			// parameters.
 			if(parameters == null)
 				myFilter = new SqlFilterParameterCollection();
 				else
-			    	myFilter = (SqlFilterParameterCollection) parameters.GetParameters();
+			    	myFilter = parameters.GetParameters();
 	
 			SqlDatabase database = new SqlDatabase(_connectionString);
 			// The command text is built from the filter, order and page, so the server pages; the
@@ -360,7 +360,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 			// text.
 			for(int i = 0; i < myFilter.Count; i++)
 			{
-				SqlFilterParameter parm = (SqlFilterParameter)myFilter[i];
+				SqlFilterParameter parm = myFilter[i];
 				database.AddInParameter(commandWrapper, parm.Name, parm.DbType, parm.GetValue());
 			}
 			
@@ -448,7 +448,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -503,7 +503,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -558,7 +558,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -613,7 +613,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -672,7 +672,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -739,7 +739,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", tmpCollection));
@@ -813,7 +813,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

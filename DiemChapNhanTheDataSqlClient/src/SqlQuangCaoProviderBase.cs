@@ -637,7 +637,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 			
 			// The generated key is read back after execution; the cast to int throws if the
 			// procedure left the output as DBNull.
-			object _id = (object)database.GetParameterValue(commandWrapper, "@Id");
+			object _id = database.GetParameterValue(commandWrapper, "@Id");
 				entity.Id = (int)_id;
 			// AcceptChanges marks the entity unchanged so a later save does not insert it again.
 			entity.AcceptChanges();
