@@ -798,13 +798,13 @@ namespace DiemChapNhanThe.Data.Bases
 
 		
 			// This dictionary is never filled, so the loop below runs zero times.
-			Dictionary<string, KeyValuePair<Delegate, object>> deleteMethods = new Dictionary<string, KeyValuePair<Delegate, object>>();
+			Dictionary<string, KeyValuePair<Delegate, object>> deepHandles = new Dictionary<string, KeyValuePair<Delegate, object>>();
 			// Execute all the get methods	
-			foreach ( KeyValuePair<Delegate, object> pair in deleteMethods.Values )
+			foreach ( KeyValuePair<Delegate, object> pair in deepHandles.Values )
 			{
 				pair.Key.DynamicInvoke(pair.Value as object[]);
 			}
-			deleteMethods = null;
+			deepHandles = null;
 			}
 		
 		/// <summary>
@@ -875,9 +875,9 @@ namespace DiemChapNhanThe.Data.Bases
 				this.Save(transactionManager, entity);
 
 			// This dictionary is also empty, so nothing is invoked between the two Save calls.
-			Dictionary<string, KeyValuePair<Delegate, object>> deleteMethods = new Dictionary<string, KeyValuePair<Delegate, object>>();
+			Dictionary<string, KeyValuePair<Delegate, object>> deepHandles = new Dictionary<string, KeyValuePair<Delegate, object>>();
 			// Execute all the get methods	
-			foreach ( KeyValuePair<Delegate, object> pair in deleteMethods.Values )
+			foreach ( KeyValuePair<Delegate, object> pair in deepHandles.Values )
 			{
 				pair.Key.DynamicInvoke(pair.Value as object[]);
 			}
@@ -886,7 +886,7 @@ namespace DiemChapNhanThe.Data.Bases
 			if (entity.IsDeleted)
 				this.Save(transactionManager, entity);
 
-			deleteMethods = null;
+			deepHandles = null;
 			
 			// The method returns true whenever the entity is non-null. It does not report the
 			// result of the Save calls, and failures surface only as exceptions.

@@ -490,7 +490,7 @@ namespace DiemChapNhanThe.Data.SqlClient
 		///<param name="entities">TList&lt;LoaiCongTy&gt; instance.</param>
 		public override void BulkInsert(TransactionManager transactionManager, TList<DiemChapNhanThe.Entities.LoaiCongTy> entities)
 		{
-			SqlBulkCopy SBC = null;
+			SqlBulkCopy bulkCopy = null;
 			
 			// get the connection object
 			if (transactionManager != null && transactionManager.IsOpen)
@@ -499,16 +499,16 @@ namespace DiemChapNhanThe.Data.SqlClient
 				SqlTransaction transaction = transactionManager.TransactionObject as SqlTransaction;
 				// CheckConstraints makes the server enforce table constraints during the copy,
 				// which SqlBulkCopy skips by default.
-				SBC = new SqlBulkCopy(conn, SqlBulkCopyOptions.CheckConstraints, transaction);
+				bulkCopy = new SqlBulkCopy(conn, SqlBulkCopyOptions.CheckConstraints, transaction);
 			}
 			else
 			{
-				SBC = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
+				bulkCopy = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 			}
 			
 			// set the destination table name
-			SBC.BulkCopyTimeout = 360;
-			SBC.DestinationTableName = "LoaiCongTy";
+			bulkCopy.BulkCopyTimeout = 360;
+			bulkCopy.DestinationTableName = "LoaiCongTy";
 			
 			DataTable table = new DataTable();
 			DataColumn c = null;
@@ -522,9 +522,9 @@ namespace DiemChapNhanThe.Data.SqlClient
 			c.AllowDBNull = false;
 	
 			// Create Column Mapping
-			SBC.ColumnMappings.Add("Id","Id");
-			SBC.ColumnMappings.Add("TenLoaiCongTy","TenLoaiCongTy");
-			SBC.ColumnMappings.Add("TrangThai","TrangThai");
+			bulkCopy.ColumnMappings.Add("Id","Id");
+			bulkCopy.ColumnMappings.Add("TenLoaiCongTy","TenLoaiCongTy");
+			bulkCopy.ColumnMappings.Add("TrangThai","TrangThai");
 			
 			// fill the datatable
 
@@ -548,11 +548,11 @@ namespace DiemChapNhanThe.Data.SqlClient
 
 			try
 			{
-				SBC.WriteToServer(table);
+				bulkCopy.WriteToServer(table);
 			}
 			finally
 			{
-				SBC.Close();
+				bulkCopy.Close();
 			}
 			// States are reset only after WriteToServer returns, so a failed copy leaves every
 			// entity still marked Added for retry.

@@ -157,14 +157,14 @@ namespace DiemChapNhanThe.Data.SqlClient
 			
 			SqlDatabase database = new SqlDatabase(_connectionString);
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.MatHang_Find", _useStoredProcedure);
-			bool useOper=false;
+			bool searchUsingOR=false;
 			// IndexOf must be greater than 0, not -1, so an " OR " at the very start does not
 			// count; any OR elsewhere makes the procedure combine every supplied column with OR
 			// instead of AND, because the terms are not grouped.
 			if(whereClause.IndexOf(" OR ")>0)
-				useOper=true;
+				searchUsingOR=true;
 	
-			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, useOper);
+			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 	
 			// Every column parameter starts as DBNull so the procedure treats a column absent from
 			// the filter as unconstrained; the loop below only overwrites the ones named.
@@ -865,57 +865,57 @@ namespace DiemChapNhanThe.Data.SqlClient
 			bulkCopy.BulkCopyTimeout = 360;
 			bulkCopy.DestinationTableName = "MatHang";
 		
-			DataTable _table = new DataTable();
+			DataTable dataTable = new DataTable();
 
 				
 			// Column names and types must match the MatHang table and the mappings below; nullable
 			// columns here mirror the entity's optional fields.
-			DataColumn Id = _table.Columns.Add("Id", typeof(System.Int32));
+			DataColumn Id = dataTable.Columns.Add("Id", typeof(System.Int32));
 			Id.AllowDBNull = false;
 					
-			DataColumn IdLoaiMatHang = _table.Columns.Add("IdLoaiMatHang", typeof(System.Int32));
+			DataColumn IdLoaiMatHang = dataTable.Columns.Add("IdLoaiMatHang", typeof(System.Int32));
 			IdLoaiMatHang.AllowDBNull = false;
 					
-			DataColumn IdLoaiCongTy = _table.Columns.Add("IdLoaiCongTy", typeof(System.Int32));
+			DataColumn IdLoaiCongTy = dataTable.Columns.Add("IdLoaiCongTy", typeof(System.Int32));
 			IdLoaiCongTy.AllowDBNull = false;
 					
-			DataColumn IdDiaPhuong = _table.Columns.Add("IdDiaPhuong", typeof(System.Int32));
+			DataColumn IdDiaPhuong = dataTable.Columns.Add("IdDiaPhuong", typeof(System.Int32));
 			IdDiaPhuong.AllowDBNull = false;
 					
-			DataColumn IdSubMatHang = _table.Columns.Add("IdSubMatHang", typeof(System.Int32));
+			DataColumn IdSubMatHang = dataTable.Columns.Add("IdSubMatHang", typeof(System.Int32));
 			IdSubMatHang.AllowDBNull = false;
 					
-			DataColumn TieuDe = _table.Columns.Add("TieuDe", typeof(System.String));
+			DataColumn TieuDe = dataTable.Columns.Add("TieuDe", typeof(System.String));
 			TieuDe.AllowDBNull = false;
 					
-			DataColumn NgayBatDau = _table.Columns.Add("NgayBatDau", typeof(System.DateTime));
+			DataColumn NgayBatDau = dataTable.Columns.Add("NgayBatDau", typeof(System.DateTime));
 			NgayBatDau.AllowDBNull = false;
 					
-			DataColumn NgayKetThuc = _table.Columns.Add("NgayKetThuc", typeof(System.DateTime));
+			DataColumn NgayKetThuc = dataTable.Columns.Add("NgayKetThuc", typeof(System.DateTime));
 			NgayKetThuc.AllowDBNull = false;
 					
-			DataColumn PhanTram = _table.Columns.Add("PhanTram", typeof(System.Int32));
+			DataColumn PhanTram = dataTable.Columns.Add("PhanTram", typeof(System.Int32));
 			PhanTram.AllowDBNull = true;
 					
-			DataColumn DiemNoiBat = _table.Columns.Add("DiemNoiBat", typeof(System.String));
+			DataColumn DiemNoiBat = dataTable.Columns.Add("DiemNoiBat", typeof(System.String));
 			DiemNoiBat.AllowDBNull = true;
 					
-			DataColumn DieuKienSuDung = _table.Columns.Add("DieuKienSuDung", typeof(System.String));
+			DataColumn DieuKienSuDung = dataTable.Columns.Add("DieuKienSuDung", typeof(System.String));
 			DieuKienSuDung.AllowDBNull = true;
 					
-			DataColumn AnhDaiDien = _table.Columns.Add("AnhDaiDien", typeof(System.String));
+			DataColumn AnhDaiDien = dataTable.Columns.Add("AnhDaiDien", typeof(System.String));
 			AnhDaiDien.AllowDBNull = true;
 					
-			DataColumn TomTat = _table.Columns.Add("TomTat", typeof(System.String));
+			DataColumn TomTat = dataTable.Columns.Add("TomTat", typeof(System.String));
 			TomTat.AllowDBNull = false;
 					
-			DataColumn NoiDung = _table.Columns.Add("NoiDung", typeof(System.String));
+			DataColumn NoiDung = dataTable.Columns.Add("NoiDung", typeof(System.String));
 			NoiDung.AllowDBNull = false;
 					
-			DataColumn NgayCapNhat = _table.Columns.Add("NgayCapNhat", typeof(System.DateTime));
+			DataColumn NgayCapNhat = dataTable.Columns.Add("NgayCapNhat", typeof(System.DateTime));
 			NgayCapNhat.AllowDBNull = false;
 					
-			DataColumn TrangThai = _table.Columns.Add("TrangThai", typeof(System.Boolean));
+			DataColumn TrangThai = dataTable.Columns.Add("TrangThai", typeof(System.Boolean));
 			TrangThai.AllowDBNull = false;
 			
 			// Mappings are by name, so the DataTable column order need not match the table order.
@@ -947,34 +947,34 @@ namespace DiemChapNhanThe.Data.SqlClient
 					continue;
 				}
 
-				DataRow _row = _table.NewRow();
+				DataRow row = dataTable.NewRow();
 				
-				_row["Id"] = entity.Id;
-				_row["IdLoaiMatHang"] = entity.IdLoaiMatHang;
-				_row["IdLoaiCongTy"] = entity.IdLoaiCongTy;
-				_row["IdDiaPhuong"] = entity.IdDiaPhuong;
-				_row["IdSubMatHang"] = entity.IdSubMatHang;
-				_row["TieuDe"] = entity.TieuDe;
-				_row["NgayBatDau"] = entity.NgayBatDau;
-				_row["NgayKetThuc"] = entity.NgayKetThuc;
+				row["Id"] = entity.Id;
+				row["IdLoaiMatHang"] = entity.IdLoaiMatHang;
+				row["IdLoaiCongTy"] = entity.IdLoaiCongTy;
+				row["IdDiaPhuong"] = entity.IdDiaPhuong;
+				row["IdSubMatHang"] = entity.IdSubMatHang;
+				row["TieuDe"] = entity.TieuDe;
+				row["NgayBatDau"] = entity.NgayBatDau;
+				row["NgayKetThuc"] = entity.NgayKetThuc;
 				// A nullable PhanTram without a value is written as DBNull because a DataRow
 				// cannot hold a null Nullable.
-				_row["PhanTram"] = entity.PhanTram.HasValue ? (object)entity.PhanTram.Value : System.DBNull.Value;
-				_row["DiemNoiBat"] = entity.DiemNoiBat;
-				_row["DieuKienSuDung"] = entity.DieuKienSuDung;
-				_row["AnhDaiDien"] = entity.AnhDaiDien;
-				_row["TomTat"] = entity.TomTat;
-				_row["NoiDung"] = entity.NoiDung;
-				_row["NgayCapNhat"] = entity.NgayCapNhat;
-				_row["TrangThai"] = entity.TrangThai;
+				row["PhanTram"] = entity.PhanTram.HasValue ? (object)entity.PhanTram.Value : System.DBNull.Value;
+				row["DiemNoiBat"] = entity.DiemNoiBat;
+				row["DieuKienSuDung"] = entity.DieuKienSuDung;
+				row["AnhDaiDien"] = entity.AnhDaiDien;
+				row["TomTat"] = entity.TomTat;
+				row["NoiDung"] = entity.NoiDung;
+				row["NgayCapNhat"] = entity.NgayCapNhat;
+				row["TrangThai"] = entity.TrangThai;
 				
-				_table.Rows.Add(_row);
+				dataTable.Rows.Add(row);
 			}
 
 			// All rows go in one WriteToServer call; if it throws, no entity state below is reset.
 			try
 			{
-				bulkCopy.WriteToServer(_table);
+				bulkCopy.WriteToServer(dataTable);
 			}
 			finally
 			{

@@ -165,15 +165,15 @@ namespace DiemChapNhanThe.Data.SqlClient
 			
 			Database database = new SqlDatabase(_connectionString);
 			DbCommand commandWrapper; 
-			bool SearchUsingOR = false;
+			bool searchUsingOR = false;
 			// The test is "> 0", not "> -1", so an " OR " at the very start of the clause does not
 			// switch the search to OR mode. A single OR switches every criterion to OR, because
 			// the procedure takes one flag for all of them.
 			if (whereClause.IndexOf(" OR ") > 0)
-				SearchUsingOR = true;
+				searchUsingOR = true;
 			
 			commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.SubMatHang_Find", _useStoredProcedure);
-			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, SearchUsingOR);
+			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@IdLoaiMatHang", DbType.Int32, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@TenSubMatHang", DbType.String, System.DBNull.Value);
