@@ -622,7 +622,8 @@ namespace DiemChapNhanThe.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, entity.TrangThai);
 			int results = 0;
 
-            this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));            if (transactionManager != null)
+            this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
+			if (transactionManager != null)
 			{
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			}
@@ -637,7 +638,8 @@ namespace DiemChapNhanThe.Data.SqlClient
 			entity.Id = (int) pkValue;
 			// This marks the entity unchanged so that a later save does not insert it again.
 			entity.AcceptChanges();
-			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));			return Convert.ToBoolean(results);
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));
+			return Convert.ToBoolean(results);
 		}			
 		#endregion
 		
@@ -693,7 +695,8 @@ namespace DiemChapNhanThe.Data.SqlClient
 			{
 	            // Only entities in the Added state are copied; modified or deleted ones are
 	            // ignored here.
-	            if (entity.EntityState != EntityState.Added) continue;				var row = dataTable.NewRow();
+	            if (entity.EntityState != EntityState.Added) continue;
+				var row = dataTable.NewRow();
 				// Id is sent as set on the entity. Whether the server keeps it or generates its
 				// own depends on SqlBulkCopyOptions.KeepIdentity, which is not set.
 				row["Id"] = entity.Id;
@@ -715,7 +718,8 @@ namespace DiemChapNhanThe.Data.SqlClient
 			}
 			foreach (var entity in entities)
 			{
-	            if (entity.EntityState != EntityState.Added) continue;				entity.AcceptChanges();
+	            if (entity.EntityState != EntityState.Added) continue;
+				entity.AcceptChanges();
 			}
 		}
 		#endregion
