@@ -43,18 +43,18 @@ namespace DiemChapNhanThe.Data.Bases
 
 		#region Constructors
 		/// <summary>
-		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.DeepSessionEventArgs"/> class.
+		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.Bases.DeepSessionEventArgs"/> class.
 		/// </summary>
 		public DeepSessionEventArgs()
 		{
 		}
 
 		/// <summary>
-		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.DeepSessionEventArgs"/> class.
+		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.Bases.DeepSessionEventArgs"/> class.
 		/// </summary>
 		/// <param name="deepSession">The <see cref="DiemChapNhanThe.Data.DeepSession"/> object that triggers the event.</param>
 		/// <param name="currentTypePropertyKey">The key that points to the current <see cref="System.Type/PropertyName"/> object that is executing the DeepOperation.</param>
-		/// <param name="deepTypeValue">The <see cref="DiemChapNhanThe.Entities.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter is being used for the DeepOperation</param>
+		/// <param name="deepTypeValue">The <see cref="DiemChapNhanThe.Data.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter is being used for the DeepOperation</param>
 		/// <param name="entity">A <see cref="DiemChapNhanThe.Entities.IEntity"/> object that is being DeepLoaded.</param>
 		/// <param name="list">A <see cref="System.Collections.IList"/> object that is being DeepLoaded.</param>
 		public DeepSessionEventArgs(DiemChapNhanThe.Data.DeepSession deepSession, string currentTypePropertyKey, System.Enum deepTypeValue, DiemChapNhanThe.Entities.IEntity entity, System.Collections.IList list)
@@ -71,22 +71,22 @@ namespace DiemChapNhanThe.Data.Bases
 		}
 
 		/// <summary>
-		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.DeepSessionEventArgs"/> class.
+		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.Bases.DeepSessionEventArgs"/> class.
 		/// </summary>
 		/// <param name="deepSession">The <see cref="DiemChapNhanThe.Data.DeepSession"/> object that triggers the event.</param>
 		/// <param name="currentTypePropertyKey">The key that points to the current <see cref="System.Type/PropertyName"/> object that is executing the DeepOperation.</param>
-		/// <param name="deepTypeValue">The <see cref="DiemChapNhanThe.Entities.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter is being used for the DeepOperation</param>
+		/// <param name="deepTypeValue">The <see cref="DiemChapNhanThe.Data.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter is being used for the DeepOperation</param>
 		/// <param name="list">A <see cref="System.Collections.IList"/> object that is being DeepLoaded.</param>
 		public DeepSessionEventArgs(DiemChapNhanThe.Data.DeepSession deepSession, string currentTypePropertyKey, System.Enum deepTypeValue, System.Collections.IList list) : this(deepSession, currentTypePropertyKey, deepTypeValue, (DiemChapNhanThe.Entities.IEntity) null, list)
 		{
 		}
 
 		/// <summary>
-		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.DeepSessionEventArgs"/> class.
+		/// Initializes a new instance of the <see cref="DiemChapNhanThe.Data.Bases.DeepSessionEventArgs"/> class.
 		/// </summary>
 		/// <param name="deepSession">The <see cref="DiemChapNhanThe.Data.DeepSession"/> object that triggers the event.</param>
 		/// <param name="currentTypePropertyKey">The key that points to the current <see cref="System.Type/PropertyName"/> object that is executing the DeepOperation.</param>
-		/// <param name="deepTypeValue">The <see cref="DiemChapNhanThe.Entities.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter is being used for the DeepOperation</param>
+		/// <param name="deepTypeValue">The <see cref="DiemChapNhanThe.Data.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter is being used for the DeepOperation</param>
 		/// <param name="entity">A <see cref="DiemChapNhanThe.Entities.IEntity"/> object that is being DeepLoaded.</param>
 		public DeepSessionEventArgs(DiemChapNhanThe.Data.DeepSession deepSession, string currentTypePropertyKey, System.Enum deepTypeValue, DiemChapNhanThe.Entities.IEntity entity) : this(deepSession, currentTypePropertyKey, deepTypeValue, entity, (System.Collections.IList) null)
 		{
@@ -141,10 +141,10 @@ namespace DiemChapNhanThe.Data.Bases
 		}
 
 		/// <summary>
-		/// Gets or sets  value that indicates the <see cref="DiemChapNhanThe.Entities.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter 
+		/// Gets or sets  value that indicates the <see cref="DiemChapNhanThe.Data.DeepLoadType"/> enumeration value that is used to indicated which type of load or filter 
 		///   is being used for the DeepOperation.
 		/// </summary>
-		/// <value>A <see cref="DiemChapNhanThe.Entities.DeepLoadType"/> enum value.</value>
+		/// <value>A <see cref="DiemChapNhanThe.Data.DeepLoadType"/> enum value.</value>
 		public System.Enum DeepTypeValue
 		{
 			// Null unless a constructor or caller supplies it.
